@@ -85,7 +85,10 @@ namespace BoxPlot
         public BoxPlot()
         {
             InitializeComponent();
+        }
 
+        private void BoxPlot_Load(object sender, EventArgs e)
+        {
             BoxPlotChart.Titles.Add(new Title(iTitleChart, Docking.Top, new Font("Tahoma", 20), Color.Black));
             BoxPlotChart.ChartAreas[0].AxisY.Title = iYAxisDesc;
 
@@ -159,6 +162,7 @@ namespace BoxPlot
             this.lblOutlierMin.Size = new System.Drawing.Size(60, 13);
             this.lblOutlierMin.TabIndex = 1;
             this.lblOutlierMin.Text = "Outlier Min:";
+            this.lblOutlierMin.Visible = false;
             // 
             // lblMin
             // 
@@ -213,6 +217,7 @@ namespace BoxPlot
             this.lblOutlierMax.Size = new System.Drawing.Size(66, 13);
             this.lblOutlierMax.TabIndex = 11;
             this.lblOutlierMax.Text = "Outlier Max: ";
+            this.lblOutlierMax.Visible = false;
             // 
             // BoxPlot
             // 
@@ -228,6 +233,7 @@ namespace BoxPlot
             this.Controls.Add(this.BoxPlotChart);
             this.Name = "BoxPlot";
             this.Size = new System.Drawing.Size(1177, 746);
+            this.Load += new System.EventHandler(this.BoxPlot_Load);
             ((System.ComponentModel.ISupportInitialize)(this.BoxPlotChart)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
