@@ -92,7 +92,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         public Chart()
         {
-            SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.ResizeRedraw, true);
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
         }
 
         public ChartNamedElementCollection<ChartArea> ChartAreas { get; } = new ChartNamedElementCollection<ChartArea>();
@@ -116,8 +116,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     g.DrawString(title.Text, title.Font, brush, (Width - size.Width) / 2, top);
                 top += size.Height;
             }
-            if (ChartAreas.Count == 0)
-                return;
             var area = ChartAreas[0];
             var axisTitle = g.MeasureString(area.AxisY.Title, Font);
             g.TranslateTransform(0, top + (Height - top + axisTitle.Width) / 2);
