@@ -32,6 +32,10 @@ namespace BoxPlot
             set
             {
                 this.iDataArray = value;
+                if (this.Created)
+                {
+                    BoxPlot_Load(this, EventArgs.Empty);
+                }
             }
         }
 
@@ -46,6 +50,10 @@ namespace BoxPlot
             set
             {
                 this.iTitleChart = value;
+                if (this.Created)
+                {
+                    BoxPlot_Load(this, EventArgs.Empty);
+                }
             }
         }
 
@@ -60,6 +68,10 @@ namespace BoxPlot
             set
             {
                 this.iYAxisDesc = value;
+                if (this.Created)
+                {
+                    BoxPlot_Load(this, EventArgs.Empty);
+                }
             }
         }
 
@@ -89,6 +101,10 @@ namespace BoxPlot
 
         private void BoxPlot_Load(object sender, EventArgs e)
         {
+            BoxPlotChart.Titles.Clear();
+            BoxPlotChart.Series["s1"].Points.Clear();
+            lblOutlierMin.Visible = false;
+            lblOutlierMax.Visible = false;
             BoxPlotChart.Titles.Add(new Title(iTitleChart, Docking.Top, new Font("Tahoma", 20), Color.Black));
             BoxPlotChart.ChartAreas[0].AxisY.Title = iYAxisDesc;
 

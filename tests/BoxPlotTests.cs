@@ -42,6 +42,15 @@ namespace BoxPlot.Tests
                 Assert.Equal(
                     new[] { "Min: 2", "Q25: 4", "Median: 5", "Q75: 7", "Max: 9" },
                     new[] { "lblMin", "lblQ25", "lblMedian", "lblQ75", "lblMax" }.Select(name => box.Controls[name].Text));
+
+                // Auch nach dem Anzeigen gesetzte Werte erreichen Diagramm und Beschriftungen.
+                box.DataArray = new double[] { 0, 1, 3, 6, 8, 10, 0 };
+                box.TitleChart = "Neu";
+                box.YAxisDesc = "cm";
+                Assert.Equal("Neu", Assert.Single(chart.Titles).Text);
+                Assert.Equal("cm", area.AxisY.Title);
+                Assert.Equal(new double[] { 1, 10, 3, 8, 6, 6 }, Assert.Single(series.Points).YValues);
+                Assert.Equal("Min: 1", box.Controls["lblMin"].Text);
             });
         }
 
@@ -53,6 +62,11 @@ namespace BoxPlot.Tests
                 Assert.False(box.Controls["lblOutlierMin"].Visible);
                 Assert.True(box.Controls["lblOutlierMax"].Visible);
                 Assert.Equal("Ausreißer: 2.5%", box.Controls["lblOutlierMax"].Text);
+
+                box.DataArray = new[] { 1.5, 2, 4, 5, 7, 9, 0 };
+                Assert.True(box.Controls["lblOutlierMin"].Visible);
+                Assert.Equal("Ausreißer: 1.5%", box.Controls["lblOutlierMin"].Text);
+                Assert.False(box.Controls["lblOutlierMax"].Visible);
             });
         }
     }

@@ -2,8 +2,9 @@
 // No NuGet package served here carries it for net48, and Mono's own assembly of that name is an
 // empty shell whose Chart throws NotImplementedException. This keeps what BoxPlot gives it and
 // paints it plainly: titles, the first area's Y-axis title, and box plots. No axes, ticks, legend,
-// palette or grid.
+// palette or grid. It repaints when its titles change, as BoxPlot sets them anew with each reload.
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
@@ -93,11 +94,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Chart()
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            Titles.CollectionChanged += (sender, e) => Invalidate();
         }
 
         public ChartNamedElementCollection<ChartArea> ChartAreas { get; } = new ChartNamedElementCollection<ChartArea>();
         public ChartNamedElementCollection<Series> Series { get; } = new ChartNamedElementCollection<Series>();
-        public List<Title> Titles { get; } = new List<Title>();
+        public ObservableCollection<Title> Titles { get; } = new ObservableCollection<Title>();
         public ChartColorPalette Palette { get; set; }
 
         public void BeginInit() { }
